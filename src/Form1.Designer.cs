@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace vb_mms
@@ -34,6 +35,69 @@ namespace vb_mms
             }
 
             base.Dispose(Disposing);
+        }
+
+        [STAThread]
+        public static void Main()
+        {
+            Application.Run(new Form1());
+        }
+
+        private System.ComponentModel.IContainer components;
+        private Button _Command1, _Command2;
+        private Timer _Timer1;
+        private GroupBox _Frame1;
+        private Label _Label4;
+
+        [DebuggerStepThrough()]
+        private void InitializeComponent()
+        {
+            components = new System.ComponentModel.Container();
+            Timer1 = new Timer(components);
+            Frame1 = new GroupBox();
+            Command1 = new Button();
+            Command2 = new Button();
+            Button1 = new Button();
+            Frame1.SuspendLayout();
+            SuspendLayout();
+            // TextBox(y*16 + x + 1) stands at column x and row y, counted from the bottom, so north is up.
+            for (int i = 0; i < 256; i++)
+            {
+                TextBox box = new TextBox();
+                box.Name = "TextBox" + (i + 1);
+                box.Location = new Point(12 + i % 16 * 24, 12 + (15 - i / 16) * 24);
+                box.AutoSize = false;
+                box.Size = new Size(22, 22);
+                box.TextAlign = HorizontalAlignment.Center;
+                Controls.Add(box);
+            }
+            TextBox250 = (TextBox)Controls["TextBox250"];
+            TextBox251 = (TextBox)Controls["TextBox251"];
+            TextBox252 = (TextBox)Controls["TextBox252"];
+            TextBox253 = (TextBox)Controls["TextBox253"];
+            TextBox254 = (TextBox)Controls["TextBox254"];
+            TextBox255 = (TextBox)Controls["TextBox255"];
+            TextBox256 = (TextBox)Controls["TextBox256"];
+            Timer1.Interval = 200;
+            Command1.Location = new Point(10, 20);
+            Command1.Size = new Size(75, 25);
+            Command1.Text = "スタート";
+            Command2.Location = new Point(10, 50);
+            Command2.Size = new Size(75, 25);
+            Command2.Text = "ストップ";
+            Frame1.Controls.Add(Command1);
+            Frame1.Controls.Add(Command2);
+            Frame1.Location = new Point(404, 12);
+            Frame1.Size = new Size(95, 85);
+            Button1.Location = new Point(414, 110);
+            Button1.Size = new Size(75, 25);
+            Button1.Text = "クリア";
+            ClientSize = new Size(511, 406);
+            Controls.Add(Frame1);
+            Controls.Add(Button1);
+            Name = "Form1";
+            Frame1.ResumeLayout(false);
+            ResumeLayout(false);
         }
 
         public virtual Button Command2

@@ -6,6 +6,17 @@ namespace vb_mms
 {
     internal partial class Form1 : System.Windows.Forms.Form
     {
+        private TextBox _TextBox250, _TextBox251, _TextBox252, _TextBox253, _TextBox254, _TextBox255, _TextBox256;
+        private Label _Label1, _Label2, _Label3, _Label5, _Label6, _Label7, _Label8, _Label9, _Label10;
+        private Label _Label11, _Label12, _Label13, _Label14, _Label15, _Label16, _Label17, _Label18;
+        private GroupBox _GroupBox1;
+        private Button _Button1;
+
+        // map[x, y] is the text box of cell (x, y); direction is the heading, one of the four arrows.
+        private Control[,] map;
+        private string direction, north, south, east, west;
+        private int x, y, Lx, Ly;
+
         internal virtual TextBox TextBox250
         {
             get { return _TextBox250; }
