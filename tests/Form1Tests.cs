@@ -10,8 +10,8 @@ namespace vb_mms
     /// <summary>
     /// Drives Form1 as the program does: shown, its own buttons clicked and its own Timer1 ticking,
     /// with the simulator stand-in of stubs/ on the 4×3 maze of maze.txt. Its left-hand path goes
-    /// north, right into a dead end at (1,2), back, left twice down to the start cell, and on to the
-    /// goal at (2,2).
+    /// north, right into a dead end at (1,2), back, left and straight down to the start cell, and by
+    /// left and right turns on to the goal at (2,2).
     /// </summary>
     public class Form1Tests : IDisposable
     {
