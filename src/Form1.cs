@@ -434,11 +434,10 @@ namespace vb_mms
         // クリア
         private void Button1_Click(object sender, EventArgs e)
         {
-            // Reuses the fields x and y as loop counters, so the mouse position is lost after
-            // clearing until Start or Stop resets it.
-            for (y = 0; y <= 15; y++)
+            // Its own loop counters leave the mouse position x, y as it is.
+            for (int y = 0; y <= 15; y++)
             {
-                for (x = 0; x <= 15; x++)
+                for (int x = 0; x <= 15; x++)
                 {
                     map[x, y].Text = "";
                 }

@@ -18,6 +18,8 @@ namespace vb_mms
         // The 13 rows above the maze, and the whole grid, empty.
         private static readonly string Above = new StringBuilder().Insert(0, "................\n", 13).ToString();
         private static readonly string Blank = Above + "................\n................\n................\n";
+        // The grid once the mouse has reached the goal.
+        private static readonly string Goal = Above + "↓←..............\n" + "↓→↑.............\n" + "→↑..............\n";
         private readonly Form1 form;
 
         public Form1Tests()
@@ -71,10 +73,7 @@ namespace vb_mms
             RunToGoal();
 
             Assert.False(form.Timer1.Enabled);
-            Assert.Equal(Above +
-                "↓←..............\n" +
-                "↓→↑.............\n" +
-                "→↑..............\n", Grid());
+            Assert.Equal(Goal, Grid());
         }
 
         [Fact]
@@ -104,6 +103,15 @@ namespace vb_mms
             form.Button1.PerformClick();
 
             Assert.Equal(Blank, Grid());
+
+            // Cleared while the mouse runs, at (0,2), the arrows go on from there; every cell that
+            // was drawn then is drawn again on the way to the goal.
+            form.Command1.PerformClick();
+            Pump(() => form.Controls["TextBox17"].Text != "");
+            form.Button1.PerformClick();
+            Pump(() => !form.Timer1.Enabled);
+
+            Assert.Equal(Goal, Grid());
         }
     }
 }
