@@ -112,17 +112,15 @@ namespace vb_mms
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler val = new EventHandler(Command2_Click);
-
                 if (_Command2 is object)
                 {
-                    _Command2.Click -= val;
+                    _Command2.Click -= Command2_Click;
                 }
 
                 _Command2 = value;
                 if (_Command2 is object)
                 {
-                    _Command2.Click += val;
+                    _Command2.Click += Command2_Click;
                 }
             }
         }
@@ -139,17 +137,15 @@ namespace vb_mms
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler val = new EventHandler(Timer1_Tick);
-
                 if (_Timer1 is object)
                 {
-                    _Timer1.Tick -= val;
+                    _Timer1.Tick -= Timer1_Tick;
                 }
 
                 _Timer1 = value;
                 if (_Timer1 is object)
                 {
-                    _Timer1.Tick += val;
+                    _Timer1.Tick += Timer1_Tick;
                 }
             }
         }
@@ -166,17 +162,15 @@ namespace vb_mms
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler val = new EventHandler(Command1_Click);
-
                 if (_Command1 is object)
                 {
-                    _Command1.Click -= val;
+                    _Command1.Click -= Command1_Click;
                 }
 
                 _Command1 = value;
                 if (_Command1 is object)
                 {
-                    _Command1.Click += val;
+                    _Command1.Click += Command1_Click;
                 }
             }
         }
