@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
@@ -8,16 +7,10 @@ namespace vb_mms
 {
     internal partial class Form1 : System.Windows.Forms.Form
     {
-        private static List<WeakReference> __ENCList = new List<WeakReference>();
-
         [DebuggerNonUserCode()]
         public Form1() : base()
         {
             Load += Form1_Load;
-            lock (__ENCList)
-            {
-                __ENCList.Add(new WeakReference(this));
-            }
             map = new Control[16, 16];
             InitializeComponent();
         }
